@@ -11,17 +11,18 @@ public class EditorTests
     {
         var editor = new Yazmak3();
         editor.Show();
-        Yazmak3.TabTextBox(editor.Tabs.SelectedTab).Text = text;
+        Document(editor).Text = text;
         return editor;
     }
 
     static TextBox Document(Yazmak3 editor) => Yazmak3.TabTextBox(editor.Tabs.SelectedTab);
 
+    static ToolStripMenuItem EditMenu(Yazmak3 editor) => (ToolStripMenuItem)editor.MainMenuStrip.Items["EditMenu"];
+
     // Clicks an Edit menu item and returns the dialog it opened.
     static Form Open(Yazmak3 editor, string item)
     {
-        var edit = (ToolStripMenuItem)editor.MainMenuStrip.Items["EditMenu"];
-        edit.DropDownItems[item].PerformClick();
+        EditMenu(editor).DropDownItems[item].PerformClick();
         return editor.OwnedForms.Single();
     }
 
@@ -35,8 +36,7 @@ public class EditorTests
         Assert.Single(editor.Tabs.TabPages);
         Assert.True(Document(editor).Multiline);
         Assert.False(Document(editor).ReadOnly);
-        var edit = (ToolStripMenuItem)editor.MainMenuStrip.Items["EditMenu"];
-        Assert.Equal(new[] { "&Replace...", "Re&move..." }, edit.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+        Assert.Equal(new[] { "&Replace...", "Re&move..." }, EditMenu(editor).DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
     }
 
     [Fact]
